@@ -1,0 +1,5 @@
+namespace Plugin.App.Models;
+
+public class AddProductItem
+{
+}

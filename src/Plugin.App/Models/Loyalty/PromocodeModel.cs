@@ -1,0 +1,5 @@
+namespace Plugin.App.Models.Loyalty;
+
+public class PromocodeModel
+{
+}

@@ -1,0 +1,5 @@
+namespace Plugin.App.Models.SailPlay;
+
+public class TagModel
+{
+}

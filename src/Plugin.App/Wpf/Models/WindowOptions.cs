@@ -1,0 +1,5 @@
+namespace Plugin.App.Wpf.Models;
+
+public class WindowOptions
+{
+}

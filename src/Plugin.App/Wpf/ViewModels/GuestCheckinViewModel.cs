@@ -1,0 +1,24 @@
+using System;
+using ReactiveUI;
+using Resto.Front.Api;
+using Resto.Front.Api.Data.Orders;
+using Resto.Front.Api.UI;
+
+namespace Plugin.App.Wpf.ViewModels;
+
+public class GuestCheckinViewModel : ReactiveObject, IRoutableViewModel
+{
+    public GuestCheckinViewModel(IScreen screen, IViewManager viewManager, IOperationService operationService, IOrder order, Action<Exception> onError)
+        => (HostScreen, ViewManager, OperationService, Order, OnError) = (screen, viewManager, operationService, order, onError);
+
+    /// <inheritdoc/>
+    public string UrlPathSegment => "guest-checkin";
+
+    /// <inheritdoc/>
+    public IScreen HostScreen { get; }
+
+    public IViewManager ViewManager { get; }
+    public IOperationService OperationService { get; }
+    public IOrder Order { get; }
+    public Action<Exception> OnError { get; }
+}

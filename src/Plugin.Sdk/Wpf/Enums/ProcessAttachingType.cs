@@ -1,0 +1,6 @@
+namespace Plugin.Sdk.Wpf.Enums;
+
+public enum ProcessAttachingType
+{
+    None
+}
