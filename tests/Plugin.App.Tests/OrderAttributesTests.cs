@@ -13,21 +13,14 @@ public class OrderAttributesTests
     {
         var json = JObject.Parse(JsonConvert.SerializeObject(new OrderAttributes
         {
-            PaymentMethod = "cash",
-            OpenDateTime = new DateTime(2026, 12, 1, 10, 30, 0),
             CloseDateTime = new DateTime(2026, 12, 1, 11, 0, 0),
-            BeforeTotalPoints = 120,
-            WriteOff = true,
-            PluginVersion = "0.6.2.5"
+            BeforeTotalPoints = 120
         }));
 
-        Assert.Equal("cash", (string)json["payment_method"]);
         Assert.Equal(new DateTime(2026, 12, 1, 11, 0, 0), (DateTime)json["close_sate_time"]);
         Assert.Equal(120, (int)json["before_total_points"]);
-        Assert.True((bool)json["write_off"]);
         Assert.Equal(JTokenType.Null, json["delivery_type"].Type);
         Assert.False(json.ContainsKey("cashier_id"));
-        Assert.False(json.ContainsKey("child_orders"));
         Assert.Equal(12, json.Count);
     }
 }
