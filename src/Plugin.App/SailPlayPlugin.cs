@@ -5,7 +5,9 @@ using Clients.SailPlay;
 using LazyCache;
 using Newtonsoft.Json.Linq;
 using Plugin.App.Interfaces;
+using Plugin.App.Services;
 using Plugin.Sdk.Interfaces;
+using Plugin.Sdk.Wpf.Services;
 using Resto.Front.Api;
 using Serilog;
 
@@ -22,6 +24,7 @@ public sealed class SailPlayPlugin : IFrontPlugin
         var settings = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sailplay.json")));
         var builder = new ContainerBuilder();
         builder.RegisterAssemblyTypes(typeof(SailPlayPlugin).Assembly).Except<SailPlayPlugin>().AsSelf().AsImplementedInterfaces();
+        builder.RegisterType<DialogService>().AsImplementedInterfaces();
         builder.RegisterType<CachingService>().As<IAppCache>().SingleInstance();
         builder.RegisterInstance(PluginContext.Operations);
         builder.RegisterInstance(Log.Logger).ExternallyOwned();
@@ -31,6 +34,9 @@ public sealed class SailPlayPlugin : IFrontPlugin
 
         var guestScreen = _container.Resolve<IGuestScreenContextService>();
         _orderChanged = PluginContext.Notifications.OrderChanged.Subscribe(order => guestScreen.SetLoyaltyContext(order, PluginContext.Operations));
+        var views = _container.Resolve<IViewService>();
+        PluginContext.Operations.AddButtonToOrderEditScreen("SailPlay", x => views.ShowOrNavigateToLoyalty(null, x.order, x.vm, x.os));
+        PluginContext.Operations.AddButtonToPluginsMenu("Настройки SailPlay", views.ShowSailPlayConfigurator);
     }
 
     /// <inheritdoc/>
