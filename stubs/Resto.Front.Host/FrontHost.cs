@@ -38,7 +38,7 @@ public sealed class FrontHost : IOperationService, INotificationService, IViewMa
     public void SubmitChanges(IEditSession editSession, ICredentials credentials)
     {
         foreach (var (order, key, value) in ((EditSession)editSession).ExternalData)
-            Orders.Single(o => o.Id == order.Id).ExternalData[key] = value;
+            ((Order)GetOrderById(order.Id)).ExternalData[key] = value;
     }
 
     public void AddButtonToOrderEditScreen(string caption, Action<(IOrder order, IOperationService os, IViewManager vm)> callback)
