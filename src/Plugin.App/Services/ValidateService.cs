@@ -24,15 +24,15 @@ public class ValidateService : IValidateService
     
     public bool Card(string cardNumber, string rangeCountChar)
     {
-        var converter = rangeCountChar?.Split('-');
-        var minLength = converter is { Length: > 1 }
-            ? converter[0].ToInt(CultureInfo.CurrentCulture) : 0;
+        var lengths = rangeCountChar?.Split('-');
+        var minLength = lengths is { Length: > 1 }
+            ? lengths[0].ToInt(CultureInfo.CurrentCulture) : 0;
         
-        if (converter != null)
+        if (lengths != null)
         {
-            var maxLength = converter is { Length: > 1 } range
-                ? range[1].ToInt(CultureInfo.CurrentCulture)
-                : converter[0].ToInt(CultureInfo.CurrentCulture);
+            var maxLength = lengths.Length > 1
+                ? lengths[1].ToInt(CultureInfo.CurrentCulture)
+                : lengths[0].ToInt(CultureInfo.CurrentCulture);
         
             return new CardNumberRangeValidator(minLength, maxLength).Validate(cardNumber).IsValid;
         }
